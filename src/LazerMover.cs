@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class LazerMover : MonoBehaviour {
+
+	public static bool obj_IsActive;
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class PointsHolder : MonoBehaviour {
+
+	//STARS THAT ONE REWARDED AD GIVES
+	public static int ads_Point = 10;
+}
