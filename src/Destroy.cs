@@ -197,6 +197,7 @@ public class Destroy : MonoBehaviour
 					other.gameObject.SetActive (false); //refer to pool notes on the bottom last part of the code
 					this.gameObject.SetActive (false); //refer to pool notes on the bottom last part of the code
 					Explosions (greenStop_H);
+					h_COL_Health = 2;
 
 				}
 
@@ -267,6 +268,7 @@ public class Destroy : MonoBehaviour
 					other.gameObject.SetActive (false); //refer to pool notes on the bottom last part of the code
 					this.gameObject.SetActive (false); //refer to pool notes on the bottom last part of the code
 					Explosions (greenStop_H);
+					h_COL_Health = 2;
 
 				} 
 			}
@@ -384,6 +386,7 @@ public class Destroy : MonoBehaviour
 					other.gameObject.SetActive (false); //refer to pool notes on the bottom last part of the code
 					this.gameObject.SetActive (false); //refer to pool notes on the bottom last part of the code
 					Explosions (greenStop_H);
+					h_COL_Health = 2;
 
 				} 
 			}
@@ -550,6 +553,7 @@ public class Destroy : MonoBehaviour
 					// Only the plain Bolt starts the purple beam; purple bolts just extend it.
 					_playerlogic.isPurple_Beam = true;
 					Explosions (isPurpleBeam);
+					h_COL_Health = 2;
 					this.gameObject.SetActive (false);
 				}
 				if (h_COL_Health > 0)

@@ -60,14 +60,17 @@ public class JobTests
 	[Fact]
 	public void PowerUpTakesTwoBoltsThenStartsPurpleBeam ()
 	{
-		GameObject bolt = Program.Send ("PurpleBeam OnTriggerEnter Bolt");
-		Assert.False (bolt.activeSelf);
-		Assert.True (Active ("PurpleBeam") && Active ("Hcolective1(Clone)"));
-		Assert.Equal (0, Get<Scores> ("GameController").enemyPoint);
-		Program.Send ("PurpleBeam OnTriggerEnter Bolt");
-		Assert.False (Active ("PurpleBeam"));
-		Assert.True (Get<PlayerLogic> ("Player").isPurple_Beam);
-		Assert.Equal (2, Get<Scores> ("GameController").enemyPoint);
+		//THE SECOND ROUND: THE SAME ITEM HANDED OUT AGAIN BY ITS POOL
+		for (int round = 1; round <= 2; round++) {
+			GameObject bolt = Program.Send ("PurpleBeam OnTriggerEnter Bolt");
+			Assert.False (bolt.activeSelf);
+			Assert.True (Active ("PurpleBeam") && Active ("Hcolective1(Clone)"));
+			Assert.Equal (2 * round - 2, Get<Scores> ("GameController").enemyPoint);
+			Program.Send ("PurpleBeam OnTriggerEnter Bolt");
+			Assert.False (Active ("PurpleBeam"));
+			Assert.True (Get<PlayerLogic> ("Player").isPurple_Beam);
+			Assert.Equal (2 * round, Get<Scores> ("GameController").enemyPoint);
+		}
 	}
 
 	[Fact]
