@@ -26,8 +26,9 @@ public class Pooling : MonoBehaviour {
 	//TAKES THE PREFAB'S COPIES IN TURN, PLACES ONE AND SHOWS IT
 	public void ReuseObject (GameObject prefab, Vector3 position, Quaternion rotation)
 	{
-		GameObject objectToReuse = pools [prefab].Dequeue ();
-		pools [prefab].Enqueue (objectToReuse);
+		Queue<GameObject> pool = pools [prefab];
+		GameObject objectToReuse = pool.Dequeue ();
+		pool.Enqueue (objectToReuse);
 		objectToReuse.transform.position = position;
 		objectToReuse.transform.rotation = rotation;
 		objectToReuse.SetActive (true);
