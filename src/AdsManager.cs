@@ -24,13 +24,12 @@ public class AdsManager : MonoBehaviour
 
         if (!IsShowing)
         {
+            // Set only when an ad was shown, so a call with no ad ready leaves later calls free.
             if (Advertisement.IsReady())
             {
                 Advertisement.Show();
+                IsShowing = true;
             }
-            // Set even when no ad was ready, so a failed attempt still blocks later calls on this
-            // instance.
-            IsShowing = true;
         }
     }
 

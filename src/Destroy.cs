@@ -151,7 +151,10 @@ public class Destroy : MonoBehaviour
 				TextCollectScript.collectedValues = normalValue; //returns text				
 				scores.enemyPoint += normalValue;
 				scores.ADD_POINT (); //this is a funtion in scores where it is called and returned as a void retun //note very complicated, do not change just make a new one see function ADD_POINT() def on scores.cs						
+				h_COL_Health = 0;
 				Explosions(greenStop_H);
+				h_COL_Health = 2;
+				this.gameObject.SetActive (false);
 
 			}
 
@@ -184,9 +187,7 @@ public class Destroy : MonoBehaviour
 				Explosions (isNormal);
 			}
 			if (greenStop_H) {
-				// h_COL_Health drops on every bolt; a second greenStop_H block below also runs, so
-				// one Fire_Bolt counts down twice.
-				h_COL_Health--;
+				// h_COL_Health is counted down once per bolt, in the second greenStop_H block below.
 				if (h_COL_Health == 0) {
 					GameController.GreensHalt = true;//this is on gamecontroller script 
 					TextCollectScript.isVirusNormal = true;  //Virus normal returns the another version of the texts for the normal type of virus only 							
@@ -227,7 +228,7 @@ public class Destroy : MonoBehaviour
 			}
 
 			if (isDoubleScore) {				
-				TextCollectScript.isVirusNormal = true;			
+				TextCollectScript.isDoubleScore = true;			
 				doubleValue = doubleValue + 5;
 				// Same pattern as above with 5: shown 10, added 10.
 				TextCollectScript.collectedValues = doubleValue + 5;//cant add normalvalue since 0			
@@ -354,7 +355,7 @@ public class Destroy : MonoBehaviour
 			}
 
 			if (isDoubleScore) {				
-				TextCollectScript.isVirusNormal = true;			
+				TextCollectScript.isDoubleScore = true;			
 				doubleValue = doubleValue + 5;
 				TextCollectScript.collectedValues = doubleValue + 5;//cant add normalvalue since 0			
 				scores.enemyPoint += doubleValue;	
@@ -514,7 +515,7 @@ public class Destroy : MonoBehaviour
 				} 
 				// A hit that does not finish the item still plays the hit spark and consumes the
 				// bolt.
-				if (h_COL_Health > 0) {
+				else if (h_COL_Health > 0) {
 					Explosions (greenStop_H);
 					other.gameObject.SetActive (false);
 				}

@@ -74,6 +74,20 @@ public class JobTests
 	}
 
 	[Fact]
+	public void GreenStopTakesTwoBoltsEachTimeOrOneBeam ()
+	{
+		foreach (string bolt in new [] { "PurpleBolt", "Fire_Bolt", "PurpleBolt" }) {
+			Program.Send ("GreenStop OnTriggerEnter " + bolt);
+			Assert.True (Active ("GreenStop"));
+			Program.Send ("GreenStop OnTriggerEnter " + bolt);
+			Assert.False (Active ("GreenStop"));
+		}
+		Program.Send ("GreenStop OnTriggerEnter LazerBeam");
+		Assert.False (Active ("GreenStop"));
+		Assert.True (Active ("CodeEffect9(Clone)"));
+	}
+
+	[Fact]
 	public void PassiveItemExtendsFireBoltTimer ()
 	{
 		PlayerLogic player = Get<PlayerLogic> ("Player");
@@ -121,6 +135,10 @@ public class JobTests
 	[Fact]
 	public void RewardedAdGivesStars ()
 	{
+		//AN INTERSTITIAL ASKED FOR BEFORE ANY AD WAS READY BLOCKS NOTHING
+		Advertisement.ready = false;
+		Program.Send ("Menu ShowAds");
+		Advertisement.ready = true;
 		Program.Send ("Menu ShowRewardedAd");
 		Assert.Equal (PointsHolder.ads_Point, References.starScript.starCount);
 		Assert.Equal (PointsHolder.ads_Point, PlayerPrefs.GetInt ("StarsAchived"));
