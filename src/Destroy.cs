@@ -198,7 +198,6 @@ public class Destroy : MonoBehaviour
 					other.gameObject.SetActive (false); //refer to pool notes on the bottom last part of the code
 					this.gameObject.SetActive (false); //refer to pool notes on the bottom last part of the code
 					Explosions (greenStop_H);
-					h_COL_Health = 2;
 
 				}
 
