@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Runtime.CompilerServices;
 
 /// <summary>
 /// Handles hits on green code items: laser and purple bolt add points, a plain Bolt subtracts them.
