@@ -125,17 +125,17 @@ public class Destroy_GreenCode : MonoBehaviour
 	}//solution to when the object hits the edge boundaries of the screen is that by default URT animations are only visible when the object is in the scene. 
 	//URTs create a boundary when they collide in the edges so they are actully touching when the player barely notices that the enemies are touching him.
 
-	public void Explosions(bool Bool)
+	public void Explosions(bool ExplosionBool)
 	{
 		// normalValue is cleared here so the next hit on this pooled object starts from 0.
-		if (Bool && isNormal)
+		if (ExplosionBool && isNormal)
 		{
 			audiofx_script.GreenCodeDeath_SOUND ();
 			Pooling.instance.ReuseObject (dEffect.codeEffects [0], transform.position, transform.rotation);
 			Pooling.instance.ReuseObject (dEffect.codeEffects [1], transform.position, transform.rotation);
 			normalValue = 0;
 		}
-		if(Bool && isAddToGreenCode)
+		if(ExplosionBool && isAddToGreenCode)
 		{
 			Pooling.instance.ReuseObject (dEffect.codeEffects [3], transform.position, transform.rotation);
 			Pooling.instance.ReuseObject (dEffect.codeEffects [1], transform.position, transform.rotation);
