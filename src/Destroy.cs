@@ -4,12 +4,12 @@ using UnityEngine.SceneManagement;
 //Although some of these particles will only be used on certain conditions, the particles are still added since there is order on how they are activated
 //On the destroy function, it is disabled for performance gain, and collides with the boundaries
 //Conditions are implemented on how the different particles, values and such are destroyed.
+/// <summary>
+/// Handles a collectible being hit: each projectile tag awards points, sets a text flag for
+/// TextCollectScript and triggers pooled explosions by the item's type flags.
+/// </summary>
 public class Destroy : MonoBehaviour 
 {
-	/// <summary>
-	/// Handles a collectible being hit: each projectile tag awards points, sets a text flag for
-	/// TextCollectScript and triggers pooled explosions by the item's type flags.
-	/// </summary>
 	DestroyEffects dEffect;
 	AudioFX audiofx_script;
 
