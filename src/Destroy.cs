@@ -129,8 +129,8 @@ public class Destroy : MonoBehaviour
 				TextCollectScript.collectedValues = normalValue;								
 				scores.enemyPoint += normalValue;	
 				scores.ADD_POINT ();		
-				// The laser branch neither deactivates the beam nor the item's hit counters, so
-				// the beam keeps passing through.
+				// The laser branch does not deactivate the beam, so the beam keeps passing
+				// through.
 				_playerlogic.isfire_Bolt = true; //is used in playerlogic function_eprecated since now using unlimited Fire_Bolt_level:2 instead of 1 use push levels to add higher
 				Explosions (isPassive);	
 			}
